@@ -1,0 +1,18 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Screen position of a banner view.
+    /// </summary>
+    public enum AdPosition
+    {
+        /// <summary>
+        /// Values follow declaration order, so Top is 0 and the default.
+        /// </summary>
+        Top,
+        Bottom,
+        TopLeft,
+        TopRight,
+        BottomLeft,
+        BottomRight,
+    }
+}

@@ -1,0 +1,24 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Allows specification of a user's gender.
+    /// </summary>
+    public enum Gender
+    {
+        /// <summary>
+        /// Unknown gender.
+        /// </summary>
+        Unknown,
+
+        /// <summary>
+        /// Male gender.
+        /// </summary>
+        Male,
+
+        /// <summary>
+        /// Female gender.
+        /// </summary>
+        Female,
+    }
+
+}
