@@ -1,0 +1,40 @@
+// A plain stand-in for Unity's math types, which are not rebuilt here: only the members that the
+// game's scripts and the start call. A rotation is kept as Euler degrees.
+namespace UnityEngine
+{
+	public struct Vector3
+	{
+		public float x;
+		public float y;
+		public float z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
+		public static Vector3 down { get { return new Vector3(0, -1, 0); } }
+		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator *(Vector3 a, float d)
+		{
+			return new Vector3(a.x * d, a.y * d, a.z * d);
+		}
+	}
+
+	/// <summary>
+	/// Only the identity rotation is used, and a new transform already has it.
+	/// </summary>
+	public struct Quaternion
+	{
+		public static Quaternion identity { get { return new Quaternion(); } }
+	}
+}
