@@ -136,18 +136,17 @@ public class GameTests : IDisposable
 		Example.Eat();
 		Assert.Equal(1, GamePRO.Instance.brainCount);
 		Assert.Equal(new[] { "Sound brain" }, Printed());
-		Assert.False((bool)brain);
+		Assert.False(brain);
 		Assert.Equal(GamePRO.Instance.spawnPoints.Count - 1, Object.FindObjectsOfType<BrainPRO>().Length);
 	}
 
 	[Fact]
 	public void ColliderNotTaggedPlayerLeavesTheBrain()
 	{
-		GameObject wall = new GameObject("wall");
 		BrainPRO brain = Object.FindObjectsOfType<BrainPRO>().First();
-		brain.gameObject.SendMessage("OnTriggerEnter", wall.AddComponent<Collider>());
+		brain.gameObject.SendMessage("OnTriggerEnter", new GameObject("wall").AddComponent<Collider>());
 		Assert.Equal(0, GamePRO.Instance.brainCount);
-		Assert.True((bool)brain);
+		Assert.True(brain);
 		Assert.Empty(Printed());
 	}
 
